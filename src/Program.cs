@@ -263,7 +263,7 @@ namespace TipitakaRelationAnalysis
                 List<string> results = new List<string>();
 
                 string sWebRootFolder = Directory.GetCurrentDirectory();
-                var files = Directory.GetFiles(sWebRootFolder + "\\canon");
+                var files = Directory.GetFiles(sWebRootFolder + "/canon");
 
                 int cnt = 0;
 
@@ -385,7 +385,7 @@ namespace TipitakaRelationAnalysis
 				Dictionary<string, double> weighting = new Dictionary<string, double>();
 
 				string sWebRootFolder = Directory.GetCurrentDirectory();
-				var files = Directory.GetFiles(sWebRootFolder + "\\canon");
+				var files = Directory.GetFiles(sWebRootFolder + "/canon");
 
 				int cnt = 0;
 
@@ -425,9 +425,8 @@ namespace TipitakaRelationAnalysis
 					{
 						passage++;
 
-						// With a limit of 3, sentences 1 and 2 are appended and the third resets
-						// the counter, but the third sentence itself is never appended; it is only
-						// used when the first two are empty.
+						// With a limit of 3, sentences 1 and 2 are appended; the third is appended
+						// too, then the group is scored and the counter reset.
 						if (passage % limitOfSentences != 0)
 						{
 							cumulativeSentence += " " + s;
@@ -436,7 +435,7 @@ namespace TipitakaRelationAnalysis
 						{
 							passage = 0;
 
-							if (string.IsNullOrEmpty(cumulativeSentence)) cumulativeSentence = s;
+							cumulativeSentence += " " + s;
 														
 							// Despite the name, this holds the words of the current group, not
 							// twelve sentences.
@@ -498,8 +497,7 @@ namespace TipitakaRelationAnalysis
 
 
         /// <summary>
-        /// Merges the per-book word lists: a word's first book adds its full count, and each later
-        /// book that has it adds only 1.
+        /// Merges the per-book word lists: each book that has a word adds its count there.
         /// </summary>
         private static Dictionary<string, int> GenerateCombinedUniqueWordListWithFrequencyOfOccurence(Dictionary<string, Dictionary<string, int>> books)
         {
@@ -521,10 +519,10 @@ namespace TipitakaRelationAnalysis
 					}
 					else
 					{
-						//entry does already exist - increment frequency for current book
+						//entry does already exist - add the frequency in the current book
 						int value = Convert.ToInt32( combinedUniqueWordListWithFrequencyOfOccurence[item.Key]);
 
-						value = value + 1;
+						value = value + item.Value;
 						combinedUniqueWordListWithFrequencyOfOccurence[item.Key] = value;
 					}
                 }
@@ -620,7 +618,7 @@ namespace TipitakaRelationAnalysis
             try
             {
                 string sWebRootFolder = Directory.GetCurrentDirectory();
-                var files = Directory.GetFiles(sWebRootFolder + "\\canon");
+                var files = Directory.GetFiles(sWebRootFolder + "/canon");
 
                 int cnt = 0;
 
@@ -641,8 +639,6 @@ namespace TipitakaRelationAnalysis
 
                     var stripped = StripHTML(contents);
 
-                    // CleanupText with an empty skip string leaves the dots in, so a word before a
-                    // full stop keeps it and then fails the "o" ending test.
                     stripped = CleanupText(stripped);
 
                     var words = stripped.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -693,7 +689,7 @@ namespace TipitakaRelationAnalysis
 			try
 			{
 				string sWebRootFolder = Directory.GetCurrentDirectory();
-				var files = Directory.GetFiles(sWebRootFolder + "\\canon");
+				var files = Directory.GetFiles(sWebRootFolder + "/canon");
 
 				int cnt = 0;
 
@@ -758,8 +754,8 @@ namespace TipitakaRelationAnalysis
             try
             {
                 string sWebRootFolder = Directory.GetCurrentDirectory();
-                Console.WriteLine("Looking for Pali files at: " + sWebRootFolder + "\\canon");
-                var files = Directory.GetFiles(sWebRootFolder + "\\canon");
+                Console.WriteLine("Looking for Pali files at: " + sWebRootFolder + "/canon");
+                var files = Directory.GetFiles(sWebRootFolder + "/canon");
 
                 int cnt = 0;
 
@@ -844,7 +840,7 @@ namespace TipitakaRelationAnalysis
 				Dictionary<string, double> weighting = new Dictionary<string, double>();
 
 				string sWebRootFolder = Directory.GetCurrentDirectory();
-				var files = Directory.GetFiles(sWebRootFolder + "\\canon");
+				var files = Directory.GetFiles(sWebRootFolder + "/canon");
 
 				int cnt = 0;
 
@@ -935,7 +931,7 @@ namespace TipitakaRelationAnalysis
 				Dictionary<string, double> weighting = new Dictionary<string, double>();
 
 				string sWebRootFolder = Directory.GetCurrentDirectory();
-				var files = Directory.GetFiles(sWebRootFolder + "\\canon");
+				var files = Directory.GetFiles(sWebRootFolder + "/canon");
 
 				int cnt = 0;
 
@@ -1018,7 +1014,7 @@ namespace TipitakaRelationAnalysis
 				Dictionary<string, double> weighting = new Dictionary<string, double>();
 
 				string sWebRootFolder = Directory.GetCurrentDirectory();
-				var files = Directory.GetFiles(sWebRootFolder + "\\canon");
+				var files = Directory.GetFiles(sWebRootFolder + "/canon");
 
 				int cnt = 0;
 
@@ -1061,7 +1057,7 @@ namespace TipitakaRelationAnalysis
 						if (string.IsNullOrEmpty(cumulativeSentence)) cumulativeSentence = s;
 
 						//only continue if this sentence contains an opening quote which marks direct speech
-						if (!cumulativeSentence.Contains("``"))
+						if (!cumulativeSentence.Contains("‘‘"))
 						{
 							continue;
 						}
@@ -1097,19 +1093,22 @@ namespace TipitakaRelationAnalysis
 		}
 
         /// <summary>
-        /// A non-empty skip other than "." removes the dots; an empty or null skip keeps them, and
-        /// "." keeps them as well. Digits are removed before the bracketed tokens, so "(sī0)" and
-        /// the others can no longer match by the time they are checked.
+        /// Removes the dots unless skip is ".". The bracketed tokens such as "(sī0)" are removed
+        /// before the digits, which they contain.
         /// </summary>
         private static string CleanupText(string txt, string skip)
         {
-            if (!string.IsNullOrEmpty(skip))
+            if (skip != ".")
             {
-                if (skip == ".") { }
-                else
-                    txt = txt.Replace(".", "");
+                txt = txt.Replace(".", "");
             }
 
+            txt = txt.Replace("(sī0)", "");
+            txt = txt.Replace("(sī0", "");
+            txt = txt.Replace("sī0)", "");
+            txt = txt.Replace("(syā0)", "");
+            txt = txt.Replace("(syā0", "");
+            txt = txt.Replace("syā0)", "");
             txt = txt.Replace("0", "");
             txt = txt.Replace("1", "");
             txt = txt.Replace("2", "");
@@ -1123,12 +1122,6 @@ namespace TipitakaRelationAnalysis
             txt = txt.Replace("(ka)", "");
             txt = txt.Replace("(kha)", "");
             txt = txt.Replace("(ga)", "");
-            txt = txt.Replace("(sī0)", "");
-            txt = txt.Replace("(sī0", "");
-            txt = txt.Replace("sī0)", "");
-            txt = txt.Replace("(syā0)", "");
-            txt = txt.Replace("(syā0", "");
-            txt = txt.Replace("syā0)", "");
             txt = txt.Replace(",", "");
             txt = txt.Replace(";", "");
             // "``" must be replaced before "`", because removing single backticks first would
@@ -1139,8 +1132,7 @@ namespace TipitakaRelationAnalysis
             txt = txt.Replace("!", "");
             txt = txt.Replace("''", "");
             txt = txt.Replace("--", "");
-            // Removing line breaks joins the last word of one line to the first word of the next.
-            txt = txt.Replace("\r\n", "");
+            txt = txt.Replace("\r\n", " ");
             // Removes the literal text "HTML" only, and it is case-sensitive.
             txt = txt.Replace("HTML", "");
             return txt;
