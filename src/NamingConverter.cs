@@ -52,7 +52,7 @@ namespace TipitakaRelationAnalysis
             a = a.ToLower();
 
             //suttapitaka - digha
-            if (a.IndexOf("s0101") > -1) return "Sīlakkhandhavaggapāḷi";
+            if (a.IndexOf("s0101.mul") > -1) return "Sīlakkhandhavaggapāḷi";
             
             //abhiDhammapitaka
             else if (a.IndexOf("abh01a.att") > -1) return "Aṭṭhasālinī (Dhammasaṅgaṇī-aṭṭhakathā)";
@@ -348,6 +348,7 @@ namespace TipitakaRelationAnalysis
             //abhiDhammapitaka
             else if (a.IndexOf("aṭṭhasālinī") > -1) return "abh01a.att";
             else if (a.IndexOf("dhammasaṅgaṇī-mūlaṭīkā") > -1) return "abh01t.tik";
+            else if (a.IndexOf("dhammasaṅgaṇī-anuṭīkā") > -1) return "abh04t.nrf";
             else if (a.IndexOf("dhammasaṅgaṇī") > -1) return "abh01m.mul";
             else if (a.IndexOf("sammohavinodanī") > -1) return "abh02a.att";
             else if (a.IndexOf("vibhaṅga-mūlaṭīkā") > -1) return "abh02t.tik";
@@ -358,24 +359,23 @@ namespace TipitakaRelationAnalysis
             else if (a.IndexOf("paṭṭhānapāḷi v") > -1) return "abh03m11.mul";
             else if (a.IndexOf("puggalapaññattipāḷi") > -1) return "abh03m2.mul";
             else if (a.IndexOf("kathāvatthupāḷi") > -1) return "abh03m3.mul";
-            else if (a.IndexOf("yamakapāḷi i") > -1) return "abh03m4.mul";
-            else if (a.IndexOf("yamakapāḷi ii") > -1) return "abh03m5.mul";
             else if (a.IndexOf("yamakapāḷi iii") > -1) return "abh03m6.mul";
-            else if (a.IndexOf("paṭṭhānapāḷi i") > -1) return "abh03m7.mul";
-            else if (a.IndexOf("paṭṭhānapāḷi ii") > -1) return "abh03m8.mul";
+            else if (a.IndexOf("yamakapāḷi ii") > -1) return "abh03m5.mul";
+            else if (a.IndexOf("yamakapāḷi i") > -1) return "abh03m4.mul";
             else if (a.IndexOf("paṭṭhānapāḷi iii") > -1) return "abh03m9.mul";
+            else if (a.IndexOf("paṭṭhānapāḷi ii") > -1) return "abh03m8.mul";
+            else if (a.IndexOf("paṭṭhānapāḷi i") > -1) return "abh03m7.mul";
             else if (a.IndexOf("pañcapakaraṇa-mūlaṭīkā") > -1) return "abh03t.tik";
-            else if (a.IndexOf("dhammasaṅgaṇī-anuṭīkā") > -1) return "abh04t.nrf";
             else if (a.IndexOf("pañcapakaraṇa-anuṭīkā") > -1) return "abh05t.nrf";
             else if (a.IndexOf("abhidhammāvatāro") > -1) return "abh06t.nrf";
             else if (a.IndexOf("abhidhammatthasaṅgaho") > -1) return "abh07t.nrf";
             else if (a.IndexOf("abhidhammāvatāra-purāṇaṭīkā") > -1) return "abh08t.nrf";
             else if (a.IndexOf("abhidhammamātikāpāḷi") > -1) return "abh09t.nrf";
 
-            else if (a.IndexOf("visuddhimaggo i") > -1) return "e0101n.mul";
             else if (a.IndexOf("visuddhimaggo ii") > -1) return "e0102n.mul";
-            else if (a.IndexOf("visuddhimagga-mahāṭīkā i") > -1) return "e0103n.att";
+            else if (a.IndexOf("visuddhimaggo i") > -1) return "e0101n.mul";
             else if (a.IndexOf("visuddhimagga-mahāṭīkā ii") > -1) return "e0104n.att";
+            else if (a.IndexOf("visuddhimagga-mahāṭīkā i") > -1) return "e0103n.att";
             else if (a.IndexOf("visuddhimagganidānakathā") > -1) return "e0105n.nrf";
             else if (a.IndexOf("niruttidīpanīpāṭha") > -1) return "e0201n.nrf";
             else if (a.IndexOf("paramatthadīpanī") > -1) return "e0301n.nrf";
@@ -394,14 +394,14 @@ namespace TipitakaRelationAnalysis
             else if (a.IndexOf("mahāvaṃsapāḷi") > -1) return "e0703n.nrf";
             else if (a.IndexOf("moggallānasuttapāṭho") > -1) return "e0801n.nrf";
             else if (a.IndexOf("kaccāyanabyākaraṇaṃ") > -1) return "e0802n.nrf";
-            else if (a.IndexOf("saddanītippakaraṇaṃ i") > -1) return "e0803n.nrf";
             else if (a.IndexOf("saddanītippakaraṇaṃ ii") > -1) return "e0804n.nrf";
+            else if (a.IndexOf("saddanītippakaraṇaṃ i") > -1) return "e0803n.nrf";
             else if (a.IndexOf("padarūpasiddhi") > -1) return "e0805n.nrf";
             else if (a.IndexOf("moggallānapañcikāṭīkā") > -1) return "e0806n.nrf";
             else if (a.IndexOf("payogasiddhipāḷi") > -1) return "e0807n.nrf";
             else if (a.IndexOf("vuttodayaṃ") > -1) return "e0808n.nrf";
-            else if (a.IndexOf("abhidhānappadīpikā") > -1) return "e0809n.nrf";
             else if (a.IndexOf("abhidhānappadīpikāṭīkā") > -1) return "e0810n.nrf";
+            else if (a.IndexOf("abhidhānappadīpikā") > -1) return "e0809n.nrf";
             else if (a.IndexOf("subodhālaṅkāro") > -1) return "e0811n.nrf";
             else if (a.IndexOf("subodhālaṅkāraṭīkā") > -1) return "e0812n.nrf";
             else if (a.IndexOf("bālāvatāra") > -1) return "e0813n.nrf";
@@ -451,8 +451,8 @@ namespace TipitakaRelationAnalysis
             else if (a.IndexOf("pāthikavaggaṭṭhakathā") > -1) return "s0103a.att";
             else if (a.IndexOf("pāthikavaggapāḷi") > -1) return "s0103m.mul";
             else if (a.IndexOf("pāthikavaggaṭīkā") > -1) return "s0103t.tik";
-            else if (a.IndexOf("sīlakkhandhavaggaabhinavaṭīkā I") > -1) return "s0104t.nrf";
-            else if (a.IndexOf("sīlakkhandhavaggaabhinavaṭīkā II") > -1) return "s0105t.nrf";
+            else if (a.IndexOf("sīlakkhandhavaggaabhinavaṭīkā ii") > -1) return "s0105t.nrf";
+            else if (a.IndexOf("sīlakkhandhavaggaabhinavaṭīkā i") > -1) return "s0104t.nrf";
 
 
             //suttapitaka-majjhima
@@ -515,8 +515,8 @@ namespace TipitakaRelationAnalysis
             else if (a.IndexOf("aṭṭhakanipāta-aṭṭhakathā") > -1) return "s0404a.att";
             else if (a.IndexOf("aṭṭhakanipātapāḷi") > -1) return "s0404m1.mul";
             else if (a.IndexOf("navakanipātapāḷi") > -1) return "s0404m2.mul";
-            else if (a.IndexOf("dasakanipātapāḷi") > -1) return "s0404m3.mul";
             else if (a.IndexOf("ekādasakanipātapāḷi") > -1) return "s0404m4.mul";
+            else if (a.IndexOf("dasakanipātapāḷi") > -1) return "s0404m3.mul";
             else if (a.IndexOf("aṭṭhakanipāta-ṭīkā") > -1) return "s0404t.tik";
 
             //khuddaka
@@ -535,29 +535,29 @@ namespace TipitakaRelationAnalysis
             else if (a.IndexOf("vimānavatthu") > -1) return "s0506m.mul";
             else if (a.IndexOf("petavatthu-aṭṭhakathā") > -1) return "s0507a.att";
             else if (a.IndexOf("petavatthu") > -1) return "s0507m.mul";
-            else if (a.IndexOf("theragāthā-aṭṭhakathā i") > -1) return "s0508a1.att";
             else if (a.IndexOf("theragāthā-aṭṭhakathā ii") > -1) return "s0508a2.att";
+            else if (a.IndexOf("theragāthā-aṭṭhakathā i") > -1) return "s0508a1.att";
             else if (a.IndexOf("theragāthā") > -1) return "s0508m.mul";
             else if (a.IndexOf("therīgāthā-aṭṭhakathā") > -1) return "s0509a.att";
             else if (a.IndexOf("therīgāthā") > -1) return "s0509m.mul";
             
             else if (a.IndexOf("apadāna-aṭṭhakathā") > -1) return "s0510a.att";
-            else if (a.IndexOf("apadāna I") > -1) return "s0510m1.mul";
-            else if (a.IndexOf("apadāna II") > -1) return "s0510m2.mul";
+            else if (a.IndexOf("apadāna ii") > -1) return "s0510m2.mul";
+            else if (a.IndexOf("apadāna i") > -1) return "s0510m1.mul";
             else if (a.IndexOf("buddhavaṃsa-aṭṭhakathā") > -1) return "s0511a.att";
             else if (a.IndexOf("buddhavaṃsa") > -1) return "s0511m.mul";
             else if (a.IndexOf("cariyāpiṭaka-aṭṭhakathā") > -1) return "s0512a.att";
             else if (a.IndexOf("cariyāpiṭaka") > -1) return "s0512m.mul";
             
-            else if (a.IndexOf("jātaka-aṭṭhakathā i") > -1) return "s0513a1.att";
-            else if (a.IndexOf("jātaka-aṭṭhakathā ii") > -1) return "s0513a2.att";
-            else if (a.IndexOf("jātaka-aṭṭhakathā iii") > -1) return "s0513a3.att";
             else if (a.IndexOf("jātaka-aṭṭhakathā iv") > -1) return "s0513a4.att";
-            else if (a.IndexOf("jātakapāḷi I") > -1) return "s0513m.mul";
-            else if (a.IndexOf("jātaka-aṭṭhakathā v") > -1) return "s0514a1.att";
-            else if (a.IndexOf("jātaka-aṭṭhakathā vi") > -1) return "s0514a2.att";
+            else if (a.IndexOf("jātaka-aṭṭhakathā iii") > -1) return "s0513a3.att";
+            else if (a.IndexOf("jātaka-aṭṭhakathā ii") > -1) return "s0513a2.att";
+            else if (a.IndexOf("jātaka-aṭṭhakathā i") > -1) return "s0513a1.att";
+            else if (a.IndexOf("jātakapāḷi ii") > -1) return "s0514m.mul";
+            else if (a.IndexOf("jātakapāḷi i") > -1) return "s0513m.mul";
             else if (a.IndexOf("jātaka-aṭṭhakathā vii") > -1) return "s0514a3.att";
-            else if (a.IndexOf("jātakapāḷi II") > -1) return "s0514m.mul";
+            else if (a.IndexOf("jātaka-aṭṭhakathā vi") > -1) return "s0514a2.att";
+            else if (a.IndexOf("jātaka-aṭṭhakathā v") > -1) return "s0514a1.att";
 
             else if (a.IndexOf("mahāniddesa-aṭṭhakathā") > -1) return "s0515a.att";
             else if (a.IndexOf("mahāniddesa") > -1) return "s0515m.mul";
@@ -567,15 +567,16 @@ namespace TipitakaRelationAnalysis
             else if (a.IndexOf("paṭisambhidāmagga") > -1) return "s0517m.mul";
             else if (a.IndexOf("milindapañhapāḷi") > -1) return "s0518m.nrf";
             else if (a.IndexOf("nettippakaraṇa-aṭṭhakathā") > -1) return "s0519a.att";
-            else if (a.IndexOf("nettippakaraṇa") > -1) return "s0519m.mul";
             else if (a.IndexOf("nettippakaraṇa-ṭīkā") > -1) return "s0519t.tik";
+            else if (a.IndexOf("nettippakaraṇa") > -1) return "s0519m.mul";
             else if (a.IndexOf("peṭakopadesapāḷi") > -1) return "s0520m.nrf";
 
             //vin
             else if (a.IndexOf("pārājikakaṇḍa-aṭṭhakathā") > -1) return "vin01a.att";
             else if (a.IndexOf("pārājikapāḷi") > -1) return "vin01m.mul";
-            else if (a.IndexOf("sāratthadīpanī-ṭīkā i") > -1) return "vin01t1.tik";
+            else if (a.IndexOf("sāratthadīpanī-ṭīkā iii") > -1) return "vin02t.tik";
             else if (a.IndexOf("sāratthadīpanī-ṭīkā ii") > -1) return "vin01t2.tik";
+            else if (a.IndexOf("sāratthadīpanī-ṭīkā i") > -1) return "vin01t1.tik";
             else if (a.IndexOf("pācittiya-aṭṭhakathā") > -1) return "vin02a1.att";
             else if (a.IndexOf("mahāvagga-aṭṭhakathā") > -1) return "vin02a2.att";
             else if (a.IndexOf("cūḷavagga-aṭṭhakathā") > -1) return "vin02a3.att";
@@ -584,7 +585,6 @@ namespace TipitakaRelationAnalysis
             else if (a.IndexOf("mahāvaggapāḷi") > -1) return "vin02m2.mul";
             else if (a.IndexOf("cūḷavaggapāḷi") > -1) return "vin02m3.mul";
             else if (a.IndexOf("parivārapāḷi") > -1) return "vin02m4.mul";
-            else if (a.IndexOf("sāratthadīpanī-ṭīkā iii") > -1) return "vin02t.tik";
             else if (a.IndexOf("dvemātikāpāḷi") > -1) return "vin04t.nrf";
             else if (a.IndexOf("vinayasaṅgaha-aṭṭhakathā") > -1) return "vin05t.nrf";
             else if (a.IndexOf("vajirabuddhi-ṭīkā") > -1) return "vin06t.nrf";
@@ -626,78 +626,75 @@ namespace TipitakaRelationAnalysis
             // "C:\\TIPITAKA\\S0402M2.MUL" and returns "S0402A.ATT".
             fileName = fileName.ToUpper();
             
-            // Each test requires the code to occur after position 0, because "> 0" excludes index
-            // 0. A bare code such as "S0101M.MUL", which starts at index 0, therefore returns an
-            // empty string; only a name with something before the code, such as a directory path,
-            // matches. Keep this in mind when passing names without a path. The order of tests
-            // matters only where one code contains another. "ABH03M1.MUL" is not a substring of
-            // "ABH03M10.MUL", so those entries do not collide.
-            if (fileName.IndexOf("S0201.MUL") > 0) return "S0201A.ATT";
-            else if (fileName.IndexOf("VIN01M.MUL") > 0) return "VIN01A.ATT";
-            else if (fileName.IndexOf("VIN02M1.MUL") > 0) return "VIN02A1.ATT";
-            else if (fileName.IndexOf("VIN02M2.MUL") > 0) return "VIN02A2.ATT";
-            else if (fileName.IndexOf("VIN02M3.MUL") > 0) return "VIN02A3.ATT";
-            else if (fileName.IndexOf("VIN02M4.MUL") > 0) return "VIN02A4.ATT";
+            // The code may stand anywhere in the name, at its start as well as after a directory
+            // path. The order of tests matters only where one code contains another.
+            // "ABH03M1.MUL" is not a substring of "ABH03M10.MUL", so those entries do not collide.
+            if (fileName.IndexOf("S0201.MUL") > -1) return "S0201A.ATT";
+            else if (fileName.IndexOf("VIN01M.MUL") > -1) return "VIN01A.ATT";
+            else if (fileName.IndexOf("VIN02M1.MUL") > -1) return "VIN02A1.ATT";
+            else if (fileName.IndexOf("VIN02M2.MUL") > -1) return "VIN02A2.ATT";
+            else if (fileName.IndexOf("VIN02M3.MUL") > -1) return "VIN02A3.ATT";
+            else if (fileName.IndexOf("VIN02M4.MUL") > -1) return "VIN02A4.ATT";
 
            
-            else if (fileName.IndexOf("S0101M.MUL") > 0) return "S0101A.ATT";
-            else if (fileName.IndexOf("S0102M.MUL") > 0) return "S0102A.ATT";
-            else if (fileName.IndexOf("S0103M.MUL") > 0) return "S0103A.ATT";
-            else if (fileName.IndexOf("S0201M.MUL") > 0) return "S0201A.ATT";
-            else if (fileName.IndexOf("S0202M.MUL") > 0) return "S0202A.ATT";
-            else if (fileName.IndexOf("S0203M.MUL") > 0) return "S0203A.ATT";
-            else if (fileName.IndexOf("S0301M.MUL") > 0) return "S0301A.ATT";
-            else if (fileName.IndexOf("S0302M.MUL") > 0) return "S0302A.ATT";
-            else if (fileName.IndexOf("S0303M.MUL") > 0) return "S0303A.ATT";
-            else if (fileName.IndexOf("S0304M.MUL") > 0) return "S0304A.ATT";
-            else if (fileName.IndexOf("S0305M.MUL") > 0) return "S0305A.ATT";
-            else if (fileName.IndexOf("S0401M.MUL") > 0) return "S0401A.ATT";
-            else if (fileName.IndexOf("S0402M1.MUL") > 0) return "S0402A.ATT";
-            else if (fileName.IndexOf("S0402M2.MUL") > 0) return "S0402A.ATT";
-            else if (fileName.IndexOf("S0402M3.MUL") > 0) return "S0402A.ATT";
-            else if (fileName.IndexOf("S0403M1.MUL") > 0) return "S0403A.ATT";
-            else if (fileName.IndexOf("S0403M2.MUL") > 0) return "S0403A.ATT";
-            else if (fileName.IndexOf("S0403M3.MUL") > 0) return "S0403A.ATT";
-            else if (fileName.IndexOf("S0404M1.MUL") > 0) return "S0404A.ATT";
-            else if (fileName.IndexOf("S0404M2.MUL") > 0) return "S0404A.ATT";
-            else if (fileName.IndexOf("S0404M3.MUL") > 0) return "S0404A.ATT";
-            else if (fileName.IndexOf("S0404M4.MUL") > 0) return "S0404A.ATT";
-            else if (fileName.IndexOf("S0501M.MUL") > 0) return "S0501A.ATT";
-            else if (fileName.IndexOf("S0502M.MUL") > 0) return "S0502A.ATT";
-            else if (fileName.IndexOf("S0503M.MUL") > 0) return "S0503A.ATT";
-            else if (fileName.IndexOf("S0504M.MUL") > 0) return "S0504A.ATT";
-            else if (fileName.IndexOf("S0505M.MUL") > 0) return "S0505A.ATT";
-            else if (fileName.IndexOf("S0506M.MUL") > 0) return "S0506A.ATT";
-            else if (fileName.IndexOf("S0507M.MUL") > 0) return "S0507A.ATT";
-            else if (fileName.IndexOf("S0508M.MUL") > 0) return "S0508A.ATT";
-            else if (fileName.IndexOf("S0509M.MUL") > 0) return "S0509A.ATT";
-            else if (fileName.IndexOf("S0510M1.MUL") > 0) return "S0510A.ATT";
-            else if (fileName.IndexOf("S0510M2.MUL") > 0) return "S0510A.ATT";
-            else if (fileName.IndexOf("S0511M.MUL") > 0) return "S0511A.ATT";
-            else if (fileName.IndexOf("S0512M.MUL") > 0) return "S0512A.ATT";
-            else if (fileName.IndexOf("S0513M.MUL") > 0) return "S0513A1.ATT";
-            else if (fileName.IndexOf("S0514M.MUL") > 0) return "S0514A1.ATT";
-            else if (fileName.IndexOf("S0515M.MUL") > 0) return "S0515A.ATT";
-            else if (fileName.IndexOf("S0516M.MUL") > 0) return "S0516A.ATT";
-            else if (fileName.IndexOf("S0517M.MUL") > 0) return "S0517A.ATT";
-            else if (fileName.IndexOf("S0519M.MUL") > 0) return "S0519A.ATT";            
+            else if (fileName.IndexOf("S0101M.MUL") > -1) return "S0101A.ATT";
+            else if (fileName.IndexOf("S0102M.MUL") > -1) return "S0102A.ATT";
+            else if (fileName.IndexOf("S0103M.MUL") > -1) return "S0103A.ATT";
+            else if (fileName.IndexOf("S0201M.MUL") > -1) return "S0201A.ATT";
+            else if (fileName.IndexOf("S0202M.MUL") > -1) return "S0202A.ATT";
+            else if (fileName.IndexOf("S0203M.MUL") > -1) return "S0203A.ATT";
+            else if (fileName.IndexOf("S0301M.MUL") > -1) return "S0301A.ATT";
+            else if (fileName.IndexOf("S0302M.MUL") > -1) return "S0302A.ATT";
+            else if (fileName.IndexOf("S0303M.MUL") > -1) return "S0303A.ATT";
+            else if (fileName.IndexOf("S0304M.MUL") > -1) return "S0304A.ATT";
+            else if (fileName.IndexOf("S0305M.MUL") > -1) return "S0305A.ATT";
+            else if (fileName.IndexOf("S0401M.MUL") > -1) return "S0401A.ATT";
+            else if (fileName.IndexOf("S0402M1.MUL") > -1) return "S0402A.ATT";
+            else if (fileName.IndexOf("S0402M2.MUL") > -1) return "S0402A.ATT";
+            else if (fileName.IndexOf("S0402M3.MUL") > -1) return "S0402A.ATT";
+            else if (fileName.IndexOf("S0403M1.MUL") > -1) return "S0403A.ATT";
+            else if (fileName.IndexOf("S0403M2.MUL") > -1) return "S0403A.ATT";
+            else if (fileName.IndexOf("S0403M3.MUL") > -1) return "S0403A.ATT";
+            else if (fileName.IndexOf("S0404M1.MUL") > -1) return "S0404A.ATT";
+            else if (fileName.IndexOf("S0404M2.MUL") > -1) return "S0404A.ATT";
+            else if (fileName.IndexOf("S0404M3.MUL") > -1) return "S0404A.ATT";
+            else if (fileName.IndexOf("S0404M4.MUL") > -1) return "S0404A.ATT";
+            else if (fileName.IndexOf("S0501M.MUL") > -1) return "S0501A.ATT";
+            else if (fileName.IndexOf("S0502M.MUL") > -1) return "S0502A.ATT";
+            else if (fileName.IndexOf("S0503M.MUL") > -1) return "S0503A.ATT";
+            else if (fileName.IndexOf("S0504M.MUL") > -1) return "S0504A.ATT";
+            else if (fileName.IndexOf("S0505M.MUL") > -1) return "S0505A.ATT";
+            else if (fileName.IndexOf("S0506M.MUL") > -1) return "S0506A.ATT";
+            else if (fileName.IndexOf("S0507M.MUL") > -1) return "S0507A.ATT";
+            else if (fileName.IndexOf("S0508M.MUL") > -1) return "S0508A.ATT";
+            else if (fileName.IndexOf("S0509M.MUL") > -1) return "S0509A.ATT";
+            else if (fileName.IndexOf("S0510M1.MUL") > -1) return "S0510A.ATT";
+            else if (fileName.IndexOf("S0510M2.MUL") > -1) return "S0510A.ATT";
+            else if (fileName.IndexOf("S0511M.MUL") > -1) return "S0511A.ATT";
+            else if (fileName.IndexOf("S0512M.MUL") > -1) return "S0512A.ATT";
+            else if (fileName.IndexOf("S0513M.MUL") > -1) return "S0513A1.ATT";
+            else if (fileName.IndexOf("S0514M.MUL") > -1) return "S0514A1.ATT";
+            else if (fileName.IndexOf("S0515M.MUL") > -1) return "S0515A.ATT";
+            else if (fileName.IndexOf("S0516M.MUL") > -1) return "S0516A.ATT";
+            else if (fileName.IndexOf("S0517M.MUL") > -1) return "S0517A.ATT";
+            else if (fileName.IndexOf("S0519M.MUL") > -1) return "S0519A.ATT";            
             
-            else if (fileName.IndexOf("ABH01M.MUL") > 0) return "ABH01A.ATT";
-            else if (fileName.IndexOf("ABH02M.MUL") > 0) return "ABH02A.ATT";
-            else if (fileName.IndexOf("ABH03M1.MUL") > 0) return "ABH03T.ATT";
-            else if (fileName.IndexOf("ABH03M2.MUL") > 0) return "ABH03T.ATT";
-            else if (fileName.IndexOf("ABH03M3.MUL") > 0) return "ABH03T.ATT";
-            else if (fileName.IndexOf("ABH03M4.MUL") > 0) return "ABH03T.ATT";
-            else if (fileName.IndexOf("ABH03M5.MUL") > 0) return "ABH03T.ATT";
-            else if (fileName.IndexOf("ABH03M6.MUL") > 0) return "ABH03T.ATT";
-            else if (fileName.IndexOf("ABH03M7.MUL") > 0) return "ABH03T.ATT";
-            else if (fileName.IndexOf("ABH03M8.MUL") > 0) return "ABH03T.ATT";
-            else if (fileName.IndexOf("ABH03M9.MUL") > 0) return "ABH03T.ATT";
-            else if (fileName.IndexOf("ABH03M10.MUL") > 0) return "ABH03T.ATT";
-            else if (fileName.IndexOf("ABH03M11.MUL") > 0) return "ABH03T.ATT";
+            else if (fileName.IndexOf("ABH01M.MUL") > -1) return "ABH01A.ATT";
+            else if (fileName.IndexOf("ABH02M.MUL") > -1) return "ABH02A.ATT";
+            else if (fileName.IndexOf("ABH03M1.MUL") > -1) return "ABH03A.ATT";
+            else if (fileName.IndexOf("ABH03M2.MUL") > -1) return "ABH03A.ATT";
+            else if (fileName.IndexOf("ABH03M3.MUL") > -1) return "ABH03A.ATT";
+            else if (fileName.IndexOf("ABH03M4.MUL") > -1) return "ABH03A.ATT";
+            else if (fileName.IndexOf("ABH03M5.MUL") > -1) return "ABH03A.ATT";
+            else if (fileName.IndexOf("ABH03M6.MUL") > -1) return "ABH03A.ATT";
+            else if (fileName.IndexOf("ABH03M7.MUL") > -1) return "ABH03A.ATT";
+            else if (fileName.IndexOf("ABH03M8.MUL") > -1) return "ABH03A.ATT";
+            else if (fileName.IndexOf("ABH03M9.MUL") > -1) return "ABH03A.ATT";
+            else if (fileName.IndexOf("ABH03M10.MUL") > -1) return "ABH03A.ATT";
+            else if (fileName.IndexOf("ABH03M11.MUL") > -1) return "ABH03A.ATT";
             
-            else if (fileName.IndexOf("E0101N.MUL") > 0) return "E0103N.ATT";
-            else if (fileName.IndexOf("E0102N.MUL") > 0) return "E0104N.ATT";
+            else if (fileName.IndexOf("E0101N.MUL") > -1) return "E0103N.ATT";
+            else if (fileName.IndexOf("E0102N.MUL") > -1) return "E0104N.ATT";
 
             else return "";
         }
