@@ -343,7 +343,7 @@ namespace TipitakaRelationAnalysis
             a = a.ToLower();
             
             //suttapitaka - digha
-            if (a.IndexOf("sīlakkhandhavaggapāḷi") > -1) return "s0101.mul";
+            if (a.IndexOf("sīlakkhandhavaggapāḷi") > -1) return "s0101m.mul";
 
             //abhiDhammapitaka
             else if (a.IndexOf("aṭṭhasālinī") > -1) return "abh01a.att";

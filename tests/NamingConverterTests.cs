@@ -24,7 +24,7 @@ namespace TipitakaRelationAnalysis.Tests
         {
             string[] codes =
             {
-                "s0101a.att", "s0101t.tik", "abh03m5.mul", "abh03m6.mul", "abh03m8.mul", "abh03m9.mul",
+                "s0101m.mul", "s0101a.att", "s0101t.tik", "abh03m5.mul", "abh03m6.mul", "abh03m8.mul", "abh03m9.mul",
                 "abh04t.nrf", "e0102n.mul", "e0104n.att", "e0804n.nrf", "e0810n.nrf", "s0104t.nrf",
                 "s0105t.nrf", "s0404m4.mul", "s0508a2.att", "s0510m1.mul", "s0510m2.mul", "s0513a2.att",
                 "s0513a3.att", "s0513a4.att", "s0513m.mul", "s0514a2.att", "s0514a3.att", "s0514m.mul",
