@@ -362,6 +362,8 @@ namespace TipitakaRelationAnalysis
 		/// </summary>
 		private static void WeighPassagesByCoreVocabularyDensity (Dictionary<string, int> globalUniqueList)
 		{
+			if (globalUniqueList == null) return;
+
 			//sub-reduce
 			Dictionary<string, int> subGlobalUniqueList = new Dictionary<string, int>();
 
@@ -501,6 +503,8 @@ namespace TipitakaRelationAnalysis
         /// </summary>
         private static Dictionary<string, int> GenerateCombinedUniqueWordListWithFrequencyOfOccurence(Dictionary<string, Dictionary<string, int>> books)
         {
+            if (books == null) return null;
+
             Dictionary<string, int> combinedUniqueWordListWithFrequencyOfOccurence = new Dictionary<string, int>();
 
             string sentence = "";
@@ -550,6 +554,8 @@ namespace TipitakaRelationAnalysis
         /// </summary>
         private static void SemanticRelationshipAnalysis(Dictionary<string, List<string>> books)
         {
+            if (books == null) return;
+
             Console.WriteLine("");
             Console.WriteLine("Now compare each book against each other book and calculate percentage of similarity");
             Console.WriteLine("====================================================");
@@ -624,10 +630,9 @@ namespace TipitakaRelationAnalysis
 
                 foreach (string file in files)
                 {
-                    // Here the test uses the full path, and "&&" skips a file only when it fails
-                    // both tests, which is not the same filter as the "||" test on the file name
-                    // used elsewhere.
-                    if (!file.EndsWith("mul") && !file.StartsWith("s")) { continue; }
+                    // The test is on the file name, and "&&" skips a file only when it fails both
+                    // tests, which is not the same filter as the "||" test used elsewhere.
+                    if (!Path.GetFileName(file).EndsWith("mul") && !Path.GetFileName(file).StartsWith("s")) { continue; }
 
                     List<string> uniqueSentenceList = new List<string>();
 
@@ -695,9 +700,9 @@ namespace TipitakaRelationAnalysis
 
 				foreach (string file in files)
 				{
-					// Same "&&" test on the full path as the word-list loader, so this filter
-					// differs from the one on file names used by the sentence reports.
-					if (!file.Contains("mul") && !file.StartsWith("s")) { continue; }
+					// Same "&&" test on the file name as the word-list loader, so this filter
+					// differs from the one used by the sentence reports.
+					if (!Path.GetFileName(file).Contains("mul") && !Path.GetFileName(file).StartsWith("s")) { continue; }
 
 					List<string> uniqueSentenceList = new List<string>();
 
@@ -1233,10 +1238,10 @@ namespace TipitakaRelationAnalysis
 			List<string> out_Renamed = new List<string>();
 			foreach (string s in sentences)
 			{
-				// Sentences containing "pe" anywhere are dropped, which includes every word that
-				// contains those letters, and "<", ">" or "}" drop the sentence as well. The test
-				// is case-sensitive and runs before lower-casing.
-				if (s.Contains("pe") || s.Contains("<") || s.Contains(">") || s.Contains("}"))
+				// Sentences holding the word "pe" (an elided repetition, as in "…pe…") are dropped,
+				// and "<", ">" or "}" drop the sentence as well. The test is case-sensitive and
+				// runs before lower-casing.
+				if (Regex.IsMatch(s, @"\bpe\b") || s.Contains("<") || s.Contains(">") || s.Contains("}"))
 				{
 					continue;
 				}

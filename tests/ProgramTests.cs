@@ -26,13 +26,14 @@ namespace TipitakaRelationAnalysis.Tests
             WriteBook("s0201m.mul",
                 "atha kho bhagavā etadavoca.",
                 "so dhammaṃ desetīti.",
-                "‘‘evaṃ, bhante’’ti kho te bhikkhū bhagavato paccassosuṃ.",
+                "‘‘evaṃ, bhante’’ti kho te bhikkhū upetvā bhagavato paccassosuṃ.",
                 "seyyathāpi, bhikkhave, nadī sandati (sī0) evaṃ hoti so dhammo.",
                 "bhagavā bhikkhū āmantesi.");
             WriteBook("s0202m.mul",
                 "bhagavā sāvatthiyaṃ viharati.",
                 "so dhammaṃ desetīti.",
-                "bhagavā ca bhagavā ca bhāsati.");
+                "bhagavā ca bhagavā ca bhāsati.",
+                "bhikkhave …pe… dutiyaṃ.");
             WriteBook("abh01m.mul", "seyyathāpi rūpaṃ evaṃ vedanā.");
             WriteBook("s0201a.att", "bhagavāti bhagavā.");
             Directory.SetCurrentDirectory(folder);
@@ -122,8 +123,9 @@ namespace TipitakaRelationAnalysis.Tests
         {
             Call("SemanticRelationshipAnalysis", Call("GetUniqueWordListsForEachBook"));
 
-            Assert.Contains("\t\t\t25\t\twords of Mūlapaṇṇāsapāḷi_s0201m.mul\t\t\tmatching Majjhimapaṇṇāsapāḷi_s0202m.mul",
-                File.ReadAllText("report.txt"));
+            string report = File.ReadAllText("report.txt");
+            Assert.Contains("\t\t\t25\t\twords of Mūlapaṇṇāsapāḷi_s0201m.mul\t\t\tmatching Majjhimapaṇṇāsapāḷi_s0202m.mul", report);
+            Assert.Contains("matching Mūlapaṇṇāsa-aṭṭhakathā_s0201a.att", report);
         }
 
         [Fact]
@@ -131,8 +133,21 @@ namespace TipitakaRelationAnalysis.Tests
         {
             Call("SemanticRelationshipAnalysis", Call("GetUniqueSentenceListsForEachBook"));
 
-            Assert.Contains("\t\t\t50\t\twords of Majjhimapaṇṇāsapāḷi_s0202m.mul\t\t\tmatching Mūlapaṇṇāsapāḷi_s0201m.mul",
-                File.ReadAllText("report.txt"));
+            string report = File.ReadAllText("report.txt");
+            Assert.Contains("\t\t\t50\t\twords of Majjhimapaṇṇāsapāḷi_s0202m.mul\t\t\tmatching Mūlapaṇṇāsapāḷi_s0201m.mul", report);
+            Assert.Contains("matching Mūlapaṇṇāsa-aṭṭhakathā_s0201a.att", report);
+        }
+
+        [Fact]
+        public void WithoutCanon_OptionsStopAfterTheFailedImport()
+        {
+            Directory.Delete("canon", true);
+
+            Call("WeighPassagesByCoreVocabularyDensity", RunOption1());
+            Call("SemanticRelationshipAnalysis", Call("GetUniqueWordListsForEachBook"));
+            Call("SemanticRelationshipAnalysis", Call("GetUniqueSentenceListsForEachBook"));
+
+            Assert.Empty(Directory.GetFiles("."));
         }
 
         [Fact]
@@ -148,7 +163,7 @@ namespace TipitakaRelationAnalysis.Tests
         {
             Call("CreateListOfParticularSentencesDirectSpeech");
 
-            Assert.Equal(new[] { "‘‘evaṃ bhante’’ti kho te bhikkhū bhagavato paccassosuṃ" }, File.ReadAllLines("sentences_directspeech.txt"));
+            Assert.Equal(new[] { "‘‘evaṃ bhante’’ti kho te bhikkhū upetvā bhagavato paccassosuṃ" }, File.ReadAllLines("sentences_directspeech.txt"));
         }
 
         [Fact]
