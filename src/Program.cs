@@ -630,9 +630,11 @@ namespace TipitakaRelationAnalysis
 
                 foreach (string file in files)
                 {
+                    string fileName = Path.GetFileName(file);
+
                     // The test is on the file name, and "&&" skips a file only when it fails both
                     // tests, which is not the same filter as the "||" test used elsewhere.
-                    if (!Path.GetFileName(file).EndsWith("mul") && !Path.GetFileName(file).StartsWith("s")) { continue; }
+                    if (!fileName.EndsWith("mul") && !fileName.StartsWith("s")) { continue; }
 
                     List<string> uniqueSentenceList = new List<string>();
 
@@ -700,9 +702,11 @@ namespace TipitakaRelationAnalysis
 
 				foreach (string file in files)
 				{
+					string fileName = Path.GetFileName(file);
+
 					// Same "&&" test on the file name as the word-list loader, so this filter
 					// differs from the one used by the sentence reports.
-					if (!Path.GetFileName(file).Contains("mul") && !Path.GetFileName(file).StartsWith("s")) { continue; }
+					if (!fileName.Contains("mul") && !fileName.StartsWith("s")) { continue; }
 
 					List<string> uniqueSentenceList = new List<string>();
 
